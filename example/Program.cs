@@ -33,8 +33,9 @@ static class Program
 		keys.Sort();
 		using(StreamWriter writer = new StreamWriter(args[0]))
 			foreach(string key in keys)
+			{
 				writer.WriteLine("{0}={1}", key, store[key]);
-		foreach(string key in keys)
-			Console.WriteLine("{0}: {1} = {2}", page.TitleTbl[key], key, store[key]);
+				Console.WriteLine("{0}: {1} = {2}", page.TitleTbl[key], key, store[key]);
+			}
 	}
 }
