@@ -49,7 +49,7 @@ namespace ComSystem.Drivers.IXRIFEN_UETH
 
 			// m_TitleTbl : key - Control ID, value - sentence
 			string strSystem;
-			string strNamespace = string.Format("{0}.String", GetType().Namespace);;
+			string strNamespace = string.Format("{0}.String", GetType().Namespace);
 			ResourceManager resMgr = new ResourceManager( strNamespace, System.Reflection.Assembly.GetExecutingAssembly() );
 			strSystem = resMgr.GetString("system");
 
